@@ -34,7 +34,7 @@ public class ZipLineController : MonoBehaviour {
         }
 
         if (MoveDownZipLine == true) {
-            Player.transform.position = Vector3.MoveTowards (Player.transform.position, EndPoint.transform.position, 50 * Time.deltaTime);
+            Player.transform.position = Vector3.MoveTowards (Player.transform.position, EndPoint.position, 50 * Time.deltaTime);
             if (Player.transform.position == EndPoint.position) {
                 // Disabling the collider stops OnCollisionEnter from setting StartZip again, so
                 // the line never re-triggers.

@@ -44,7 +44,6 @@ namespace UnityEngine {
 
     public class Component {
         public GameObject gameObject;
-        public Transform transform => gameObject.transform;
         public T GetComponent<T> () where T : Component => gameObject.GetComponent<T> ();
     }
 
